@@ -33,7 +33,7 @@ namespace BeamageInstaller
 		readonly string pdfSolidCreator = "\\SolidPDFCreator.exe";
 		readonly string cameraFirmware = "\\BeamageUpdater - V1.70.exe";
 		readonly string redisVS_2015_2019 = "Microsoft Visual C++ 2015-2019 Redistributable (x64)";
-		readonly string redisVS_2015_2019_x86 = "Microsoft Visual C++ 2015-2019  Redistributable (x86)";
+		readonly string redisVS_2015_2019_x86 = "Microsoft Visual C++ 2015-2019 Redistributable (x86)";
 		readonly string redist_x86_2015_2019 = @"\Redistributables\VC_redist.x86_2015-2019.exe";
 		readonly string redist_x64_2015_2019 = @"\Redistributables\VC_redist.x64_2015-2019.exe";
 		readonly string localPathDirectory = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Gentec-EO";
@@ -400,7 +400,6 @@ namespace BeamageInstaller
 		private bool IsSoftwareInstalled(string softwareName)
 		{
 			bool result = false;
-			InformationSoftware infoSoftware = new InformationSoftware();
 			String keyName = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
 
 			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(keyName))
@@ -413,6 +412,7 @@ namespace BeamageInstaller
 						if (subkey.GetValue("DisplayName") != null && subkey.GetValue("DisplayName").ToString().Contains(softwareName))
 						{
 							result = true;
+							InformationSoftware infoSoftware = new InformationSoftware();
 							String uninstallCommand = (String)subkey.GetValue("UninstallString");
 
 							try
