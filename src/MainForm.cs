@@ -450,9 +450,12 @@ namespace BeamageInstaller
 							// InformationSoftware is a struct, so Contains compares Name, Id and
 							// Version by value. An entry found again on a later scan is not added
 							// twice.
-							if (!infoSoftwareList.Contains(infoSoftware))
+							lock (infoSoftwareList)
 							{
-								infoSoftwareList.Add(infoSoftware);
+								if (!infoSoftwareList.Contains(infoSoftware))
+								{
+									infoSoftwareList.Add(infoSoftware);
+								}
 							}
 						}
 					}
@@ -721,11 +724,14 @@ namespace BeamageInstaller
 					
 					if (infoSoftwareList.Count > 0)
 					{
-						foreach (InformationSoftware infoSoftware in infoSoftwareList)
+						lock (infoSoftwareList)
 						{
-							infoLog.Add(string.Format("Software: {0}", infoSoftware.Name));
-							infoLog.Add(string.Format("Version: {0}", infoSoftware.Version));
-							infoLog.Add(string.Format("ID: {0}", infoSoftware.Id));
+							foreach (InformationSoftware infoSoftware in infoSoftwareList)
+							{
+								infoLog.Add(string.Format("Software: {0}", infoSoftware.Name));
+								infoLog.Add(string.Format("Version: {0}", infoSoftware.Version));
+								infoLog.Add(string.Format("ID: {0}", infoSoftware.Id));
+							}
 						}
 					}
 					File.WriteAllLines(pathBeamLogFile, infoLog);
@@ -742,11 +748,14 @@ namespace BeamageInstaller
 				{
 					if (infoSoftwareList.Count > 0)
 					{
-						foreach (InformationSoftware infoSoftware in infoSoftwareList)
+						lock (infoSoftwareList)
 						{
-							infoLog.Add(string.Format("Software: {0}", infoSoftware.Name));
-							infoLog.Add(string.Format("Version: {0}", infoSoftware.Version));
-							infoLog.Add(string.Format("ID: {0}", infoSoftware.Id));
+							foreach (InformationSoftware infoSoftware in infoSoftwareList)
+							{
+								infoLog.Add(string.Format("Software: {0}", infoSoftware.Name));
+								infoLog.Add(string.Format("Version: {0}", infoSoftware.Version));
+								infoLog.Add(string.Format("ID: {0}", infoSoftware.Id));
+							}
 						}
 					}
 					File.WriteAllLines(pathBeamLogFile, infoLog);
@@ -865,11 +874,14 @@ namespace BeamageInstaller
 		{
 			if (infoSoftwareList.Count > 0)
 			{
-				foreach (InformationSoftware infoSoftware in infoSoftwareList)
+				lock (infoSoftwareList)
 				{
-					if (infoSoftware.Version == softwareVersion)
+					foreach (InformationSoftware infoSoftware in infoSoftwareList)
 					{
-						return true;
+						if (infoSoftware.Version == softwareVersion)
+						{
+							return true;
+						}
 					}
 				}
 			}

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace BeamProInstaller.Tests
@@ -22,6 +23,28 @@ namespace BeamProInstaller.Tests
 
 				Assert.Equal(new[] { "PC-BeamPro|NO ID|NO VERSION", "PC-BeamPro|{A}|V1.07.06", "PC-BeamPro|{B}|NO VERSION" },
 					installer.Recorded().OrderBy(entry => entry, StringComparer.Ordinal));
+			}
+		}
+
+		[Fact]
+		public void TheVersionCheckCanReadTheRecordsWhileTheDriverThreadScans()
+		{
+			using (InstallerHarness installer = new InstallerHarness())
+			{
+				for (int i = 0; i < 40; i++)
+				{
+					installer.Register("{" + i + "}", "Microsoft Visual C++ 2015-2019 Redistributable (x64) - 14.29." + i, "MsiExec.exe /X{" + i + "}");
+				}
+				Thread driverThread = new Thread(() => installer.Call("IsSoftwareInstalled", "Redistributable (x64)"));
+				driverThread.Start();
+
+				Func<bool> isVersionUpdate = (Func<bool>)Delegate.CreateDelegate(typeof(Func<bool>), installer.Form, "IsVersionUpdate");
+				while (driverThread.IsAlive)
+				{
+					Assert.False(isVersionUpdate());
+				}
+
+				Assert.Equal(40, installer.Recorded().Count);
 			}
 		}
 
