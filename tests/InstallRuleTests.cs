@@ -38,6 +38,7 @@ namespace BeamProInstaller.Tests
 				Thread driverThread = new Thread(() => installer.Call("IsSoftwareInstalled", "Redistributable (x64)"));
 				driverThread.Start();
 
+				// Bound once rather than through Call, so that nearly all of this loop is spent reading the list.
 				Func<bool> isVersionUpdate = (Func<bool>)Delegate.CreateDelegate(typeof(Func<bool>), installer.Form, "IsVersionUpdate");
 				while (driverThread.IsAlive)
 				{
