@@ -350,10 +350,8 @@ namespace BeamageInstaller
 			Thread thread = new Thread(threadStart);
 			Process processUninstaller = new Process();
 
-			string uninstallCommand = id;
-
 			processUninstaller.StartInfo.FileName = "MsiExec.exe";
-			processUninstaller.StartInfo.Arguments = " /x \"" + uninstallCommand + "\" /Qn";
+			processUninstaller.StartInfo.Arguments = " /x \"" + id + "\" /Qn";
 			processUninstaller.EnableRaisingEvents = true;
 			processUninstaller.Start();
 			thread.Start();
