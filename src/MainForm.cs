@@ -467,7 +467,7 @@ namespace BeamageInstaller
 		{
 			// This replaces the installer path in the field itself, so on an x86 system every
 			// later call also uses the x86 installer.
-			if (osArchitecture == ("X86"))
+			if (osArchitecture == "X86")
 			{
 				beamDriversInstaller = @"\BeamDriversInstaller\BeamDriversInstaller_x86.exe";
 			}
@@ -809,7 +809,7 @@ namespace BeamageInstaller
 
 			// The redistributable matches the architecture and is installed quietly only when
 			// missing. Any other architecture string skips this step.
-			if (osArchitecture == ("X64"))
+			if (osArchitecture == "X64")
 			{
 				if (!IsSoftwareInstalled(redisVS_2015_2019))
 				{
@@ -817,7 +817,7 @@ namespace BeamageInstaller
 				}
 			}
 
-			else if (osArchitecture == ("X86"))
+			else if (osArchitecture == "X86")
 			{
 				if (!IsSoftwareInstalled(redisVS_2015_2019_x86))
 				{
