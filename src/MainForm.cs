@@ -81,10 +81,10 @@ namespace BeamageInstaller
 			{
 				// The index of "P" is taken from pcBeamage but applied to softwarePcBeamName. This
 				// works only while both names keep the "P" at the same position, index 1.
-				string softwareProcessName = softwarePcBeamName.Substring(pcBeamage.IndexOf("P")).Replace(".exe", "");
+				string softwareName = softwarePcBeamName.Substring(pcBeamage.IndexOf("P")).Replace(".exe", "");
 				lastValueProgBar = 0;
-				SetLabel(labelSoftwareName, softwareProcessName, 316, 65);
-				SetLabel(labelCurrentProcess, @"Installing " + softwareProcessName, 280, 346);
+				SetLabel(labelSoftwareName, softwareName, 316, 65);
+				SetLabel(labelCurrentProcess, @"Installing " + softwareName, 280, 346);
 				for (int i = lastValueProgBar; i <= 50; i++)
 				{
 					UpdateProgressBar(i);
